@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+using System.Threading;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+
+namespace SRT_Lugeja
+{
+    public partial class RaamAken : Form
+    {
+        private List<REAINFO> m_arrREAINFO;
+        private int m_nKodeering;
+        private Thread m_ÜldineObjekt;
+        private bool m_bSulge;
+
+        public RaamAken()
+        {
+            m_arrREAINFO = new List<REAINFO>();
+            m_nKodeering = 0;
+
+            InitializeComponent();
+
+            MuudaDelegeerimine = new MuudaOlekuriba(MuudaOlekuribaMeetod);
+
+        }
+
+
+        public delegate void MuudaOlekuriba(TimeSpan ts);
+        public MuudaOlekuriba MuudaDelegeerimine;
+
+        public void MuudaOlekuribaMeetod(TimeSpan ts)
+        {
+            DateTime tod = new DateTime(ts.Ticks);
+            string str = tod.ToString("HH:mm:ss");
+            InfoPaneel.Text = "Aega kulunud: " + str;
+        }
+
+        private void FailVäljuÜksus_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void SRTAvaÜksus_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1;
+
+            openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "SRT failid (*.srt)|*.srt|txt failid (*.txt)|*.txt|Kõik failid (*.*)|*.*";
+            openFileDialog1.InitialDirectory = "C:";
+            openFileDialog1.Title = "Ava STR fail";
+            openFileDialog1.FilterIndex = 1;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                LaadiSTRFail(openFileDialog1.FileName);
+            }
+        }
+
+        private void LaadiSTRFail(string strFailinimi)
+        {
+            if (m_ÜldineObjekt != null)
+            {
+                m_bSulge = true;
+                m_ÜldineObjekt.Abort();
+                m_ÜldineObjekt.Join();
+                m_ÜldineObjekt = null;
+
+                InfoPaneel.Text = "";
+            }
+
+            m_arrREAINFO.Clear();
+
+            InfoPaneel.Text = "";
+
+            int nDialoghint = 1;
+            bool bNumberOzesolevKord = false;
+            bool bAegOzesolevKord = false;
+
+            string strAeg = "";
+            string strTekst = "";
+
+            Encoding kodeering = Encoding.Default;
+            if (m_nKodeering == 1)
+            {
+                kodeering = Encoding.Unicode;
+            }
+            else if (m_nKodeering == 2)
+            {
+                kodeering = Encoding.UTF8;
+            }
+            using (StreamReader sr = new StreamReader(strFailinimi,
+                                       kodeering, true))
+            {
+                string strRida = "";
+                while ((strRida = sr.ReadLine()) != null)
+                {
+
+                    if (bAegOzesolevKord)
+                    {
+                        if (strRida == "")
+                        {
+                            bAegOzesolevKord = false;
+
+                            // Paned tekstiinfo
+                            REAINFO rea = new REAINFO();
+                            rea.m_strAeg = strAeg;
+                            rea.m_strTekst = strTekst;
+                            m_arrREAINFO.Add(rea);
+
+                        }
+                        else
+                        {
+                            strTekst = strTekst + strRida;
+                        }
+                    }
+                    else if (bNumberOzesolevKord)
+                    {
+                        strAeg = strRida;
+                        strTekst = "";
+                        bAegOzesolevKord = true;
+
+                        bNumberOzesolevKord = false;
+                    }
+                    else
+                    {
+                        try
+                        {
+                            int digit = int.Parse(strRida);
+                            if (digit == nDialoghint)
+                            {
+                                bNumberOzesolevKord = true;
+                                nDialoghint++;
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+
+                if (bAegOzesolevKord)
+                {
+                    REAINFO rea = new REAINFO();
+                    rea.m_strAeg = strAeg;
+                    rea.m_strTekst = strTekst;
+                    m_arrREAINFO.Add(rea);
+                }
+
+            }
+
+            for (int i = 0; i < m_arrREAINFO.Count; i++)
+            {
+                REAINFO rea = m_arrREAINFO[i];
+                while (true)
+                {
+                    int esimene = rea.m_strTekst.IndexOf('>');
+                    int viimane = rea.m_strTekst.LastIndexOf('<');
+
+                    if (esimene == -1 || viimane == -1 || esimene >= viimane)
+                    {
+                        break;
+                    }
+                    rea.m_strTekst = rea.m_strTekst.Substring(esimene + 1, viimane - (esimene + 1));
+
+                }
+
+            }
+
+            string strString = "";
+            for (int y = 0; y < m_arrREAINFO.Count; y++)
+            {
+                strString = strString + m_arrREAINFO[y].m_strAeg +
+                    " | " + m_arrREAINFO[y].m_strTekst + "\r\n";
+            }
+
+            SRTTekst.Text = strString;
+
+        }
+
+        private void STRKodeeringÜksus_Click(object sender, EventArgs e)
+        {
+            KodeeringDlg kdlg = new KodeeringDlg(m_nKodeering);
+            if (kdlg.ShowDialog() == DialogResult.OK)
+            {
+                m_nKodeering = kdlg.Valik;
+            }
+
+        }
+
+        private void SRTPaneHäädeÜksus_Click(object sender, EventArgs e)
+        {
+            m_ÜldineObjekt = new Thread(Jookse);
+            m_bSulge = false;
+            m_ÜldineObjekt.Start();
+
+        }
+              
+        private void SRTPeataÜksus_Click(object sender, EventArgs e)
+        {
+            if (m_ÜldineObjekt != null)
+            {
+                m_bSulge = true;
+                m_ÜldineObjekt.Abort();
+                m_ÜldineObjekt.Join();
+                m_ÜldineObjekt = null;
+
+                InfoPaneel.Text = "";
+            }
+        }
+
+
+        public void Jookse()
+        {
+            string strKataloog = Directory.GetCurrentDirectory();
+
+            Process process = new Process();
+            process.StartInfo.FileName = "festival.exe";
+            process.StartInfo.Arguments = "--tts haal.txt --language estonian";
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.WorkingDirectory = strKataloog;
+            process.StartInfo.CreateNoWindow = true;
+
+            DateTime tod1 = System.DateTime.Now;
+            CultureInfo provider = CultureInfo.InvariantCulture;
+            int i = 0;
+
+            while (!m_bSulge)
+            {
+
+                if (m_arrREAINFO.Count == i)
+                {
+                    break;
+                }
+
+
+                REAINFO rea = m_arrREAINFO[i];
+
+                string[] words = rea.m_strAeg.Split(new char[] { '-', '-', '>', });
+                string strAeg = words[0];               
+                if (strAeg.Length > 0 && strAeg.Last() == ' ')
+                {
+                    strAeg = strAeg.Substring(0, strAeg.Length - 1);
+                }
+                strAeg = strAeg.Replace(',', '.');
+
+                TimeSpan tild = TimeSpan.Parse(strAeg);
+
+                TimeSpan tsTolg = System.DateTime.Now - tod1;
+
+                if (tild <= tsTolg)
+                {
+                    // lukustustesti kui pike on kirjutatud
+                    if (!KasFailLukus(new FileInfo(strKataloog + "\\haal.txt"), rea.m_strTekst))
+                    {
+                        process.Start();
+                        process.StandardOutput.ReadToEnd();
+                        process.WaitForExit();
+                        i++;
+                    }
+                }
+
+                Invoke(MuudaDelegeerimine, new Object[] { tsTolg });
+
+            }
+
+        }
+
+        private bool KasFailLukus(FileInfo fail, string strTekst)
+        {
+            FileStream stream = null;
+            try
+            {
+                stream = fail.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                stream.SetLength(0);
+
+                // Hetkel eeldame, et fail pole UNICODE
+                byte[] bytesLine = System.Text.Encoding.Default.GetBytes(strTekst);
+
+                stream.Write(bytesLine, 0, bytesLine.Length);
+
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+            finally
+            {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
+            }
+        }
+                              
+
+        private void RaamAken_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (m_ÜldineObjekt != null)
+            {
+                m_bSulge = true;
+                m_ÜldineObjekt.Abort();
+                m_ÜldineObjekt.Join();
+                m_ÜldineObjekt = null;
+
+                InfoPaneel.Text = "";
+            }
+        }
+
+        private void AbiMidagiÜksus_Click(object sender, EventArgs e)
+        {
+            MidagiDlg mdlg = new MidagiDlg();
+            mdlg.ShowDialog();
+        }
+
+        private void SRTEemaldaMärgidÜksus_Click(object sender, EventArgs e)
+        {
+            string[] märgid = {".", ",", ":", ";", "-", "?", "!", "\"", "'","(",")","[","]","<",">","/"};
+            string strString = "";
+
+            for (int y = 0; y < m_arrREAINFO.Count; y++)
+            {
+                for (int z = 0; z < märgid.Length; z++)
+                {
+                    m_arrREAINFO[y].m_strTekst = m_arrREAINFO[y].m_strTekst.Replace(märgid[z], "");
+                    m_arrREAINFO[y].m_strTekst = m_arrREAINFO[y].m_strTekst.Replace("  ", " ");
+                }
+                strString = strString + m_arrREAINFO[y].m_strAeg +
+                    " | " + m_arrREAINFO[y].m_strTekst + "\r\n";
+            }
+
+            SRTTekst.Text = strString;
+
+        }
+       
+    }
+}
