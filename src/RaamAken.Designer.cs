@@ -36,6 +36,12 @@ namespace SRT_Lugeja
 
         public void MuudaOlekuribaMeetod(TimeSpan ts)
         {
+            // A call queued before Peata, a new load or closing stopped the thread must not show
+            // the time again.
+            if (m_bSulge)
+            {
+                return;
+            }
             DateTime tod = new DateTime(ts.Ticks);
             string str = tod.ToString("HH:mm:ss");
             InfoPaneel.Text = "Aega kulunud: " + str;
@@ -115,7 +121,7 @@ namespace SRT_Lugeja
                         }
                         else
                         {
-                            strTekst = strTekst + strRida;
+                            strTekst = strTekst == "" ? strRida : strTekst + " " + strRida;
                         }
                     }
                     else if (bNumberOzesolevKord)
