@@ -69,15 +69,15 @@ namespace SRT_Lugeja.Tests
             return Tekst;
         }
 
-        // Runs a menu handler; once the modal dialog T it opens is up, vasta answers it.
-        private T Dialoog<T>(string käsitleja, Action<T> vasta) where T : Form
+        // Runs käivita; once the window T that it opens is up, vasta answers it from its message loop.
+        private static T Vasta<T>(Action käivita, Action<T> vasta) where T : Form
         {
             T leitud = null;
             using (var taimer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 taimer.Tick += (s, e) =>
                 {
-                    leitud = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    leitud = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                     if (leitud != null)
                     {
                         taimer.Stop();
@@ -85,9 +85,14 @@ namespace SRT_Lugeja.Tests
                     }
                 };
                 taimer.Start();
-                Menüü(käsitleja);
+                käivita();
             }
             return leitud;
+        }
+
+        private T Dialoog<T>(string käsitleja, Action<T> vasta) where T : Form
+        {
+            return Vasta(() => Menüü(käsitleja), vasta);
         }
 
         private Thread Mängi(string sisu)
@@ -113,25 +118,14 @@ namespace SRT_Lugeja.Tests
         {
             System.Drawing.Rectangle ala = default, piirid = default;
             string pealkiri = null, menüüd = null;
-            using (var taimer = new System.Windows.Forms.Timer { Interval = 200 })
+            Vasta<RaamAken>(() => typeof(RaamAken).Assembly.EntryPoint.Invoke(null, null), ra =>
             {
-                taimer.Tick += (s, e) =>
-                {
-                    RaamAken ra = Application.OpenForms.OfType<RaamAken>().FirstOrDefault();
-                    if (ra == null || !ra.Visible)
-                    {
-                        return;
-                    }
-                    taimer.Stop();
-                    ala = Screen.GetWorkingArea(ra);
-                    piirid = ra.Bounds;
-                    pealkiri = ra.Text;
-                    menüüd = string.Join(" ", ra.MainMenuStrip.Items.Cast<ToolStripItem>().Select(m => m.Text));
-                    ra.Close();
-                };
-                taimer.Start();
-                typeof(RaamAken).Assembly.EntryPoint.Invoke(null, null);
-            }
+                ala = Screen.GetWorkingArea(ra);
+                piirid = ra.Bounds;
+                pealkiri = ra.Text;
+                menüüd = string.Join(" ", ra.MainMenuStrip.Items.Cast<ToolStripItem>().Select(m => m.Text));
+                ra.Close();
+            });
             Assert.Equal(new System.Drawing.Rectangle(100, 100, ala.Width - 200, ala.Height - 200), piirid);
             Assert.Equal("SRT Lugeja", pealkiri);
             Assert.Equal("&Fail SRT &Abi", menüüd);
