@@ -164,14 +164,14 @@ namespace SRT_Lugeja
                 REAINFO rea = m_arrREAINFO[i];
                 while (true)
                 {
-                    int esimene = rea.m_strTekst.IndexOf('>');
-                    int viimane = rea.m_strTekst.LastIndexOf('<');
+                    int esimene = rea.m_strTekst.IndexOf('<');
+                    int viimane = esimene == -1 ? -1 : rea.m_strTekst.IndexOf('>', esimene);
 
-                    if (esimene == -1 || viimane == -1 || esimene >= viimane)
+                    if (esimene == -1 || viimane == -1)
                     {
                         break;
                     }
-                    rea.m_strTekst = rea.m_strTekst.Substring(esimene + 1, viimane - (esimene + 1));
+                    rea.m_strTekst = rea.m_strTekst.Remove(esimene, viimane + 1 - esimene);
 
                 }
 
@@ -200,6 +200,10 @@ namespace SRT_Lugeja
 
         private void SRTPaneHäädeÜksus_Click(object sender, EventArgs e)
         {
+            if (m_ÜldineObjekt != null && m_ÜldineObjekt.IsAlive)
+            {
+                return;
+            }
             m_ÜldineObjekt = new Thread(Jookse);
             m_bSulge = false;
             m_ÜldineObjekt.Start();

@@ -164,7 +164,8 @@ namespace SRT_Lugeja.Tests
                          "00:00:03,000 --> 00:00:04,000 | Kuidas läheb, sõber?\r\n", Laadi(Kaks));
             Assert.Equal("", Olek);
             Assert.Null(Väli(aken, "m_ÜldineObjekt"));
-            Assert.Equal("00:00:05,000 --> 00:00:06,000 | Uus\r\n", Laadi("1\n00:00:05,000 --> 00:00:06,000\nUus"));
+            Assert.Equal("00:00:05,000 --> 00:00:06,000 | Uus päev, uus algus\r\n",
+                         Laadi("1\n00:00:05,000 --> 00:00:06,000\nUus <i>päev</i>,\n<i>uus</i> <b>algus</b>"));
         }
 
         [Fact]
@@ -182,6 +183,8 @@ namespace SRT_Lugeja.Tests
         {
             Stopwatch kell = Stopwatch.StartNew();
             Thread lõim = Mängi("1\n00:00:00,000 --> 00:00:01,000\nTere\n\n2\n00:00:01,000 --> 00:00:02,000\nHead aega\n");
+            Menüü("SRTPaneHäädeÜksus_Click");
+            Assert.Same(lõim, Väli(aken, "m_ÜldineObjekt"));
             Oota(() => !lõim.IsAlive);
 
             Assert.False(lõim.IsAlive);
