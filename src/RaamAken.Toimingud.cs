@@ -16,7 +16,7 @@ namespace SRT_Lugeja
     {
         private List<REAINFO> m_arrREAINFO;
         private int m_nKodeering;
-        private Thread m_ÜldineObjekt;
+        private Thread m_EsitusLõim;
         private bool m_bSulge;
 
         public RaamAken()
@@ -63,18 +63,18 @@ namespace SRT_Lugeja
             openFileDialog1.FilterIndex = 1;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                LaadiSTRFail(openFileDialog1.FileName);
+                LaadiSRTFail(openFileDialog1.FileName);
             }
         }
 
-        private void LaadiSTRFail(string strFailinimi)
+        private void LaadiSRTFail(string strFailinimi)
         {
-            if (m_ÜldineObjekt != null)
+            if (m_EsitusLõim != null)
             {
                 m_bSulge = true;
-                m_ÜldineObjekt.Abort();
-                m_ÜldineObjekt.Join();
-                m_ÜldineObjekt = null;
+                m_EsitusLõim.Abort();
+                m_EsitusLõim.Join();
+                m_EsitusLõim = null;
 
                 InfoPaneel.Text = "";
             }
@@ -83,9 +83,9 @@ namespace SRT_Lugeja
 
             InfoPaneel.Text = "";
 
-            int nDialoghint = 1;
-            bool bNumberOzesolevKord = false;
-            bool bAegOzesolevKord = false;
+            int nJärgmineNumber = 1;
+            bool bNumberLoetud = false;
+            bool bAegLoetud = false;
 
             string strAeg = "";
             string strTekst = "";
@@ -106,11 +106,11 @@ namespace SRT_Lugeja
                 while ((strRida = sr.ReadLine()) != null)
                 {
 
-                    if (bAegOzesolevKord)
+                    if (bAegLoetud)
                     {
                         if (strRida == "")
                         {
-                            bAegOzesolevKord = false;
+                            bAegLoetud = false;
 
                             // Paned tekstiinfo
                             REAINFO rea = new REAINFO();
@@ -124,23 +124,23 @@ namespace SRT_Lugeja
                             strTekst = strTekst == "" ? strRida : strTekst + " " + strRida;
                         }
                     }
-                    else if (bNumberOzesolevKord)
+                    else if (bNumberLoetud)
                     {
                         strAeg = strRida;
                         strTekst = "";
-                        bAegOzesolevKord = true;
+                        bAegLoetud = true;
 
-                        bNumberOzesolevKord = false;
+                        bNumberLoetud = false;
                     }
                     else
                     {
                         try
                         {
-                            int digit = int.Parse(strRida);
-                            if (digit == nDialoghint)
+                            int nNumber = int.Parse(strRida);
+                            if (nNumber == nJärgmineNumber)
                             {
-                                bNumberOzesolevKord = true;
-                                nDialoghint++;
+                                bNumberLoetud = true;
+                                nJärgmineNumber++;
                             }
                         }
                         catch
@@ -149,7 +149,7 @@ namespace SRT_Lugeja
                     }
                 }
 
-                if (bAegOzesolevKord)
+                if (bAegLoetud)
                 {
                     REAINFO rea = new REAINFO();
                     rea.m_strAeg = strAeg;
@@ -177,18 +177,18 @@ namespace SRT_Lugeja
 
             }
 
-            string strString = "";
+            string strSisu = "";
             for (int y = 0; y < m_arrREAINFO.Count; y++)
             {
-                strString = strString + m_arrREAINFO[y].m_strAeg +
+                strSisu = strSisu + m_arrREAINFO[y].m_strAeg +
                     " | " + m_arrREAINFO[y].m_strTekst + "\r\n";
             }
 
-            SRTTekst.Text = strString;
+            SRTTekst.Text = strSisu;
 
         }
 
-        private void STRKodeeringÜksus_Click(object sender, EventArgs e)
+        private void SRTKodeeringÜksus_Click(object sender, EventArgs e)
         {
             KodeeringDlg kdlg = new KodeeringDlg(m_nKodeering);
             if (kdlg.ShowDialog() == DialogResult.OK)
@@ -198,26 +198,26 @@ namespace SRT_Lugeja
 
         }
 
-        private void SRTPaneHäädeÜksus_Click(object sender, EventArgs e)
+        private void SRTPaneHääldeÜksus_Click(object sender, EventArgs e)
         {
-            if (m_ÜldineObjekt != null && m_ÜldineObjekt.IsAlive)
+            if (m_EsitusLõim != null && m_EsitusLõim.IsAlive)
             {
                 return;
             }
-            m_ÜldineObjekt = new Thread(Jookse);
+            m_EsitusLõim = new Thread(Jookse);
             m_bSulge = false;
-            m_ÜldineObjekt.Start();
+            m_EsitusLõim.Start();
 
         }
               
         private void SRTPeataÜksus_Click(object sender, EventArgs e)
         {
-            if (m_ÜldineObjekt != null)
+            if (m_EsitusLõim != null)
             {
                 m_bSulge = true;
-                m_ÜldineObjekt.Abort();
-                m_ÜldineObjekt.Join();
-                m_ÜldineObjekt = null;
+                m_EsitusLõim.Abort();
+                m_EsitusLõim.Join();
+                m_EsitusLõim = null;
 
                 InfoPaneel.Text = "";
             }
@@ -236,7 +236,7 @@ namespace SRT_Lugeja
             process.StartInfo.WorkingDirectory = strKataloog;
             process.StartInfo.CreateNoWindow = true;
 
-            DateTime tod1 = System.DateTime.Now;
+            DateTime dtAlgus = System.DateTime.Now;
             CultureInfo provider = CultureInfo.InvariantCulture;
             int i = 0;
 
@@ -259,11 +259,11 @@ namespace SRT_Lugeja
                 }
                 strAeg = strAeg.Replace(',', '.');
 
-                TimeSpan tild = TimeSpan.Parse(strAeg);
+                TimeSpan tsAlgus = TimeSpan.Parse(strAeg);
 
-                TimeSpan tsTolg = System.DateTime.Now - tod1;
+                TimeSpan tsKulunud = System.DateTime.Now - dtAlgus;
 
-                if (tild <= tsTolg)
+                if (tsAlgus <= tsKulunud)
                 {
                     // lukustustesti kui pike on kirjutatud
                     if (!KasFailLukus(new FileInfo(strKataloog + "\\haal.txt"), rea.m_strTekst))
@@ -275,7 +275,7 @@ namespace SRT_Lugeja
                     }
                 }
 
-                Invoke(MuudaDelegeerimine, new Object[] { tsTolg });
+                Invoke(MuudaDelegeerimine, new Object[] { tsKulunud });
 
             }
 
@@ -312,12 +312,12 @@ namespace SRT_Lugeja
 
         private void RaamAken_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (m_ÜldineObjekt != null)
+            if (m_EsitusLõim != null)
             {
                 m_bSulge = true;
-                m_ÜldineObjekt.Abort();
-                m_ÜldineObjekt.Join();
-                m_ÜldineObjekt = null;
+                m_EsitusLõim.Abort();
+                m_EsitusLõim.Join();
+                m_EsitusLõim = null;
 
                 InfoPaneel.Text = "";
             }
@@ -332,7 +332,7 @@ namespace SRT_Lugeja
         private void SRTEemaldaMärgidÜksus_Click(object sender, EventArgs e)
         {
             string[] märgid = {".", ",", ":", ";", "-", "?", "!", "\"", "'","(",")","[","]","<",">","/"};
-            string strString = "";
+            string strSisu = "";
 
             for (int y = 0; y < m_arrREAINFO.Count; y++)
             {
@@ -341,11 +341,11 @@ namespace SRT_Lugeja
                     m_arrREAINFO[y].m_strTekst = m_arrREAINFO[y].m_strTekst.Replace(märgid[z], "");
                     m_arrREAINFO[y].m_strTekst = m_arrREAINFO[y].m_strTekst.Replace("  ", " ");
                 }
-                strString = strString + m_arrREAINFO[y].m_strAeg +
+                strSisu = strSisu + m_arrREAINFO[y].m_strAeg +
                     " | " + m_arrREAINFO[y].m_strTekst + "\r\n";
             }
 
-            SRTTekst.Text = strString;
+            SRTTekst.Text = strSisu;
 
         }
        

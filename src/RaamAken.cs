@@ -20,16 +20,16 @@ namespace SRT_Lugeja
         private System.Windows.Forms.MenuStrip Menüüriba;
         private System.Windows.Forms.ToolStripMenuItem FailMenüü;
         private System.Windows.Forms.ToolStripMenuItem FailVäljuÜksus;
-        private System.Windows.Forms.ToolStripMenuItem STRMenüü;
+        private System.Windows.Forms.ToolStripMenuItem SRTMenüü;
         private System.Windows.Forms.ToolStripMenuItem SRTAvaÜksus;
-        private System.Windows.Forms.ToolStripMenuItem STRKodeeringÜksus;
+        private System.Windows.Forms.ToolStripMenuItem SRTKodeeringÜksus;
         private System.Windows.Forms.ToolStripSeparator Eraldaja1;
         /// <summary>
         /// SRTTekst is read-only; its text is rebuilt in full after loading and after punctuation
         /// removal.
         /// </summary>
         private System.Windows.Forms.TextBox SRTTekst;
-        private System.Windows.Forms.ToolStripMenuItem SRTPaneHäädeÜksus;
+        private System.Windows.Forms.ToolStripMenuItem SRTPaneHääldeÜksus;
         private System.Windows.Forms.ToolStripSeparator Eraldaja2;
         private System.Windows.Forms.ToolStripMenuItem SRTPeataÜksus;
         /// <summary>
@@ -75,12 +75,12 @@ namespace SRT_Lugeja
             this.Menüüriba = new System.Windows.Forms.MenuStrip();
             this.FailMenüü = new System.Windows.Forms.ToolStripMenuItem();
             this.FailVäljuÜksus = new System.Windows.Forms.ToolStripMenuItem();
-            this.STRMenüü = new System.Windows.Forms.ToolStripMenuItem();
-            this.STRKodeeringÜksus = new System.Windows.Forms.ToolStripMenuItem();
+            this.SRTMenüü = new System.Windows.Forms.ToolStripMenuItem();
+            this.SRTKodeeringÜksus = new System.Windows.Forms.ToolStripMenuItem();
             this.Eraldaja1 = new System.Windows.Forms.ToolStripSeparator();
             this.SRTAvaÜksus = new System.Windows.Forms.ToolStripMenuItem();
             this.Eraldaja2 = new System.Windows.Forms.ToolStripSeparator();
-            this.SRTPaneHäädeÜksus = new System.Windows.Forms.ToolStripMenuItem();
+            this.SRTPaneHääldeÜksus = new System.Windows.Forms.ToolStripMenuItem();
             this.SRTPeataÜksus = new System.Windows.Forms.ToolStripMenuItem();
             this.AbiMenüü = new System.Windows.Forms.ToolStripMenuItem();
             this.AbiMidagiÜksus = new System.Windows.Forms.ToolStripMenuItem();
@@ -139,7 +139,7 @@ namespace SRT_Lugeja
             this.Menüüriba.Dock = System.Windows.Forms.DockStyle.None;
             this.Menüüriba.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.FailMenüü,
-            this.STRMenüü,
+            this.SRTMenüü,
             this.AbiMenüü});
             this.Menüüriba.Location = new System.Drawing.Point(0, 0);
             this.Menüüriba.Name = "Menüüriba";
@@ -161,27 +161,27 @@ namespace SRT_Lugeja
             this.FailVäljuÜksus.Text = "&Välju";
             this.FailVäljuÜksus.Click += new System.EventHandler(this.FailVäljuÜksus_Click);
             // 
-            // STRMenüü
+            // SRTMenüü
             // 
-            this.STRMenüü.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.STRKodeeringÜksus,
+            this.SRTMenüü.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.SRTKodeeringÜksus,
             this.Eraldaja1,
             this.SRTAvaÜksus,
             this.Eraldaja2,
-            this.SRTPaneHäädeÜksus,
+            this.SRTPaneHääldeÜksus,
             this.SRTPeataÜksus,
             this.Eraldaja3,
             this.SRTEemaldaMärgidÜksus});
-            this.STRMenüü.Name = "STRMenüü";
-            this.STRMenüü.Size = new System.Drawing.Size(39, 20);
-            this.STRMenüü.Text = "SRT";
+            this.SRTMenüü.Name = "SRTMenüü";
+            this.SRTMenüü.Size = new System.Drawing.Size(39, 20);
+            this.SRTMenüü.Text = "SRT";
             // 
-            // STRKodeeringÜksus
+            // SRTKodeeringÜksus
             // 
-            this.STRKodeeringÜksus.Name = "STRKodeeringÜksus";
-            this.STRKodeeringÜksus.Size = new System.Drawing.Size(207, 22);
-            this.STRKodeeringÜksus.Text = "&Kodeering...";
-            this.STRKodeeringÜksus.Click += new System.EventHandler(this.STRKodeeringÜksus_Click);
+            this.SRTKodeeringÜksus.Name = "SRTKodeeringÜksus";
+            this.SRTKodeeringÜksus.Size = new System.Drawing.Size(207, 22);
+            this.SRTKodeeringÜksus.Text = "&Kodeering...";
+            this.SRTKodeeringÜksus.Click += new System.EventHandler(this.SRTKodeeringÜksus_Click);
             // 
             // Eraldaja1
             // 
@@ -200,12 +200,12 @@ namespace SRT_Lugeja
             this.Eraldaja2.Name = "Eraldaja2";
             this.Eraldaja2.Size = new System.Drawing.Size(204, 6);
             // 
-            // SRTPaneHäädeÜksus
+            // SRTPaneHääldeÜksus
             // 
-            this.SRTPaneHäädeÜksus.Name = "SRTPaneHäädeÜksus";
-            this.SRTPaneHäädeÜksus.Size = new System.Drawing.Size(207, 22);
-            this.SRTPaneHäädeÜksus.Text = "Pane &häälde";
-            this.SRTPaneHäädeÜksus.Click += new System.EventHandler(this.SRTPaneHäädeÜksus_Click);
+            this.SRTPaneHääldeÜksus.Name = "SRTPaneHääldeÜksus";
+            this.SRTPaneHääldeÜksus.Size = new System.Drawing.Size(207, 22);
+            this.SRTPaneHääldeÜksus.Text = "Pane &häälde";
+            this.SRTPaneHääldeÜksus.Click += new System.EventHandler(this.SRTPaneHääldeÜksus_Click);
             // 
             // SRTPeataÜksus
             // 

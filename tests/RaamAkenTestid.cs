@@ -65,7 +65,7 @@ namespace SRT_Lugeja.Tests
         {
             string fail = Path.Combine(kataloog, "proov.srt");
             File.WriteAllText(fail, sisu, kodeering ?? new UTF8Encoding(false));
-            typeof(RaamAken).GetMethod("LaadiSTRFail", Peidetud).Invoke(aken, new object[] { fail });
+            typeof(RaamAken).GetMethod("LaadiSRTFail", Peidetud).Invoke(aken, new object[] { fail });
             return Tekst;
         }
 
@@ -99,8 +99,8 @@ namespace SRT_Lugeja.Tests
         {
             Laadi(sisu);
             aken.Show();
-            Menüü("SRTPaneHäädeÜksus_Click");
-            return (Thread)Väli(aken, "m_ÜldineObjekt");
+            Menüü("SRTPaneHääldeÜksus_Click");
+            return (Thread)Väli(aken, "m_EsitusLõim");
         }
 
         private static void Oota(Func<bool> kuni, double sekundit = 30)
@@ -135,13 +135,13 @@ namespace SRT_Lugeja.Tests
         public void KodeeringOKJätabValikuMeeldeLoobuMitteJaAvaLoebSellega()
         {
             bool[] alguses = new bool[2];
-            Dialoog<KodeeringDlg>("STRKodeeringÜksus_Click", d =>
+            Dialoog<KodeeringDlg>("SRTKodeeringÜksus_Click", d =>
             {
                 alguses[0] = ((RadioButton)Väli(d, "ANSIValik")).Checked;
                 ((RadioButton)Väli(d, "UnicodeValik")).Checked = true;
                 ((Button)Väli(d, "OKNupp")).PerformClick();
             });
-            Dialoog<KodeeringDlg>("STRKodeeringÜksus_Click", d =>
+            Dialoog<KodeeringDlg>("SRTKodeeringÜksus_Click", d =>
             {
                 alguses[1] = ((RadioButton)Väli(d, "UnicodeValik")).Checked;
                 ((RadioButton)Väli(d, "UTF8Valik")).Checked = true;
@@ -163,7 +163,7 @@ namespace SRT_Lugeja.Tests
             Assert.Equal("00:00:01,000 --> 00:00:02,000 | Tere!\r\n" +
                          "00:00:03,000 --> 00:00:04,000 | Kuidas läheb, sõber?\r\n", Laadi(Kaks));
             Assert.Equal("", Olek);
-            Assert.Null(Väli(aken, "m_ÜldineObjekt"));
+            Assert.Null(Väli(aken, "m_EsitusLõim"));
             Assert.Equal("00:00:05,000 --> 00:00:06,000 | Uus päev, uus algus\r\n",
                          Laadi("1\n00:00:05,000 --> 00:00:06,000\nUus <i>päev</i>,\n<i>uus</i> <b>algus</b>"));
         }
@@ -183,8 +183,8 @@ namespace SRT_Lugeja.Tests
         {
             Stopwatch kell = Stopwatch.StartNew();
             Thread lõim = Mängi("1\n00:00:00,000 --> 00:00:01,000\nTere\n\n2\n00:00:01,000 --> 00:00:02,000\nHead aega\n");
-            Menüü("SRTPaneHäädeÜksus_Click");
-            Assert.Same(lõim, Väli(aken, "m_ÜldineObjekt"));
+            Menüü("SRTPaneHääldeÜksus_Click");
+            Assert.Same(lõim, Väli(aken, "m_EsitusLõim"));
             Oota(() => !lõim.IsAlive);
 
             Assert.False(lõim.IsAlive);
