@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using System.Threading;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 
 namespace SRT_Lugeja
@@ -236,8 +235,7 @@ namespace SRT_Lugeja
             process.StartInfo.WorkingDirectory = strKataloog;
             process.StartInfo.CreateNoWindow = true;
 
-            DateTime dtAlgus = System.DateTime.Now;
-            CultureInfo provider = CultureInfo.InvariantCulture;
+            DateTime dtAlgus = DateTime.Now;
             int i = 0;
 
             while (!m_bSulge)
@@ -251,7 +249,7 @@ namespace SRT_Lugeja
 
                 REAINFO rea = m_arrREAINFO[i];
 
-                string[] words = rea.m_strAeg.Split(new char[] { '-', '-', '>', });
+                string[] words = rea.m_strAeg.Split(new char[] { '-', '>' });
                 string strAeg = words[0];               
                 if (strAeg.Length > 0 && strAeg.Last() == ' ')
                 {
@@ -261,7 +259,7 @@ namespace SRT_Lugeja
 
                 TimeSpan tsAlgus = TimeSpan.Parse(strAeg);
 
-                TimeSpan tsKulunud = System.DateTime.Now - dtAlgus;
+                TimeSpan tsKulunud = DateTime.Now - dtAlgus;
 
                 if (tsAlgus <= tsKulunud)
                 {
@@ -290,7 +288,7 @@ namespace SRT_Lugeja
                 stream.SetLength(0);
 
                 // Hetkel eeldame, et fail pole UNICODE
-                byte[] bytesLine = System.Text.Encoding.Default.GetBytes(strTekst);
+                byte[] bytesLine = Encoding.Default.GetBytes(strTekst);
 
                 stream.Write(bytesLine, 0, bytesLine.Length);
 
